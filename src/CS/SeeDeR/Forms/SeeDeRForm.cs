@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO;
 using SeeDeRControls;
@@ -81,6 +83,10 @@ namespace SeeDeR
         private string m_groundStation;
 
         private ImageViewerForm m_imageViewerForm;
+
+        private SortedDictionary<string, Satellite> m_satellites;
+
+        private SortedDictionary<string, GroundStation> m_groundStations;
         #endregion
 
         public delegate void SetColorTextDelegate(Color color, String str);
@@ -1244,7 +1250,7 @@ namespace SeeDeR
 
         public virtual void setAX25BitRate(object source, uint ax25BitRate)
         {
-            this.comboBoxAX25BaudRate.SelectedItem = ax25BitRate;
+            this.comboBoxAX25BaudRate.SelectedItem = ax25BitRate.ToString();
         }
 
         public virtual void setAX25Modulation(object source, string ax25Modulation)
@@ -1254,12 +1260,75 @@ namespace SeeDeR
         #endregion
         #region Event Handlers
 
+        private unsafe void SeeDeRForm_Load(object sender, EventArgs e)
+        {
+            m_settings = new SeeDeRSettings();
+            Globals.g_sdr = Globals.SDRMasterDevice_create(m_iqFilename);  // the IQ file stands in for the dongle
+            m_bookmarkManager = new BookmarkManager(this.comboBoxBookmarks, this, m_settings.m_bookmarks);
+            m_imageViewerForm = new ImageViewerForm();
+
+            // pair each sample rate string with its rate ("2.4 MS/s" is 2400000)
+            for (int i = 0; i < this.comboBoxSampleRate.Items.Count; i++)
+            {
+                SampleRatePair srPair = new SampleRatePair();
+                srPair.m_sampleRateString = (string)this.comboBoxSampleRate.Items[i];
+                string[] parts = srPair.m_sampleRateString.Split(' ');
+                srPair.m_sampleRate = (UInt32)Math.Round(Double.Parse(parts[0], CultureInfo.InvariantCulture) * (parts[1].StartsWith("M") ? 1e6 : 1e3));
+                this.comboBoxSampleRate.Items[i] = srPair;
+            }
+
+            // the satellites and ground stations ship beside the program
+            string dataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            m_satellites = Satellite.Load(Path.Combine(dataFolder, "satellites.tle"));
+            m_groundStations = GroundStation.Load(Path.Combine(dataFolder, "groundstations.txt"));
+            this.comboBoxSatelliteName.Items.Clear();
+            this.comboBoxSatelliteName.Items.AddRange(new List<string>(m_satellites.Keys).ToArray());
+            this.comboBoxGroundStation.Items.Clear();
+            this.comboBoxGroundStation.Items.AddRange(new List<string>(m_groundStations.Keys).ToArray());
+
+            // restore the last run: each value reaches the engine even when the control shows it already
+            setCenterFrequency(m_settings, m_settings.m_centerFreq);
+            setCenterFrequency(this, m_settings.m_centerFreq);
+            setTuningFrequency(m_settings, m_settings.m_tuningFreq);
+            setTuningFrequency(this, m_settings.m_tuningFreq);
+            this.trackBarVolume.Value = (int)m_settings.m_volume;
+            trackBarVolume_Scroll(this, EventArgs.Empty);
+            setSampleRate(m_settings, m_settings.m_sampleRate);
+            setSampleRate(this, m_settings.m_sampleRate);
+            this.trackBarGain.Value = m_settings.m_gain;
+            trackBarGain_Scroll(this, EventArgs.Empty);
+            setUseAGC(m_settings, m_settings.m_useAGC);
+            setUseAGC(this, m_settings.m_useAGC);
+            RadioButton[] modeButtons = { radioButtonNone, radioButtonWFM, radioButtonNFM, radioButtonAX25, radioButtonPaging };
+            modeButtons[(int)m_settings.m_decodeMode].Checked = true;
+            radioButtonDemodulation_CheckedChanged(modeButtons[(int)m_settings.m_decodeMode], EventArgs.Empty);
+            this.comboBoxVisualizationQuality.SelectedItem = m_settings.m_visualizationQuality;
+            comboBoxVisualizationQuality_SelectedIndexChanged(this, EventArgs.Empty);
+            this.trackBarHistoryBufferSize.Value = (int)m_settings.m_historyBufferSize;
+            trackBarHistoryBufferSize_Scroll(this, EventArgs.Empty);
+            setAX25BitRate(m_settings, m_settings.m_ax25BaudRate);
+            comboBoxAX25BaudRate_SelectedIndexChanged(this, EventArgs.Empty);
+            setAX25Modulation(m_settings, m_settings.m_ax25Modulation);
+            comboBoxAX25Modulation_SelectedIndexChanged(this, EventArgs.Empty);
+            this.trackBarAX25TrainingBits.Value = (int)m_settings.m_ax25TrainingBits;
+            trackBarAX25TrainingBits_ValueChanged(this, EventArgs.Empty);
+            this.comboBoxSatelliteName.SelectedItem = m_settings.m_satelliteName;
+            this.comboBoxGroundStation.SelectedItem = m_settings.m_groundStation;
+            this.checkBoxDopplerCorrection.Checked = m_settings.m_enableDopplerCorrection;
+
+            Globals.SDRMasterDevice_start(Globals.g_sdr);
+            m_stateTimer = new System.Threading.Timer(stateTimer_Tick, null, 0, 1000);
+        }
+
         public void SeeDeRForm_FormClosed(object sender, FormClosedEventArgs e)
         {
         }
 
         public unsafe void SeeDeRForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            System.Threading.ManualResetEvent timerStopped = new System.Threading.ManualResetEvent(false);
+            m_stateTimer.Dispose(timerStopped);                           // stop the satellite tracking
+            timerStopped.WaitOne();
             Globals.SDRMasterDevice_stop(Globals.g_sdr);                  // stop the main demod
         }
 
@@ -1344,6 +1413,30 @@ namespace SeeDeR
             setUseAGC(this, this.checkBoxUseAGC.Checked);
         }
 
+        private unsafe void trackBarGain_Scroll(object sender, EventArgs e)
+        {
+            m_settings.m_gain = this.trackBarGain.Value;
+            Globals.SDRIOSource_setGain((SDRIOSource*)((System.IntPtr)Globals.g_sdr + 232), (float)this.trackBarGain.Value);
+            labelCurrentGain.Text = this.trackBarGain.Value.ToString() + " dB";
+        }
+
+        private unsafe void comboBoxAX25Modulation_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            AX25Decoder* ax25Decoder;
+            m_settings.m_ax25Modulation = (string)this.comboBoxAX25Modulation.SelectedItem;
+            ax25Decoder = (AX25Decoder*)((IntPtr)Globals.g_sdr + 8304);
+            ax25Decoder->m_modulation = this.comboBoxAX25Modulation.SelectedIndex;
+        }
+
+        private unsafe void trackBarAX25TrainingBits_ValueChanged(object sender, EventArgs e)
+        {
+            AX25Decoder* ax25Decoder;
+            m_settings.m_ax25TrainingBits = (uint)this.trackBarAX25TrainingBits.Value;
+            ax25Decoder = (AX25Decoder*)((IntPtr)Globals.g_sdr + 8304);
+            ax25Decoder->m_trainingBits = this.trackBarAX25TrainingBits.Value;
+            labelAX25TrainingBits.Text = "Training length:\r\n" + this.trackBarAX25TrainingBits.Value.ToString() + " bits";
+        }
+
         private unsafe void comboBoxVisualizationQuality_SelectedIndexChanged(object sender, EventArgs e)
         {
             m_settings.m_visualizationQuality = (string)this.comboBoxVisualizationQuality.SelectedItem;
@@ -1397,9 +1490,33 @@ namespace SeeDeR
             Globals.g_sdr->m_streamToDisk = this.checkBoxStreamToDisk.Checked ? true : false;
         }
 
+        private unsafe void trackBarHistoryBufferSize_Scroll(object sender, EventArgs e)
+        {
+            m_settings.m_historyBufferSize = (uint)this.trackBarHistoryBufferSize.Value;
+            Globals.SDRMasterDevice_setHistoryBufferSize(Globals.g_sdr, m_settings.m_historyBufferSize);
+            labelHistoryBufferSize.Text = this.trackBarHistoryBufferSize.Value.ToString() + " MB";
+        }
+
+        // Save History...
+        private unsafe void button1_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "IQ data (*.iq)|*.iq|All files (*.*)|*.*";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                Globals.SDRMasterDevice_saveHistory(Globals.g_sdr, dialog.FileName);
+        }
+
         private void toolStripMenuItemClearLog_Click(object sender, EventArgs e)
         {
             messageBox.ResetText();
+        }
+
+        private void toolStripMenuItemSaveLog_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                File.WriteAllText(dialog.FileName, messageBox.Text);
         }
 
         private void toolStripMenuItemCopyLog_Click(object sender, EventArgs e)
@@ -1473,6 +1590,25 @@ namespace SeeDeR
         {
             SampleRatePair srPair = (SampleRatePair)this.comboBoxSampleRate.SelectedItem;
             setSampleRate(this, srPair.m_sampleRate);
+        }
+
+        // once a second: where the chosen satellite is seen from the chosen ground station, and
+        // with Doppler correction on, the engine tuned to the tuning frequency as received
+        private unsafe void stateTimer_Tick(object state)
+        {
+            string satelliteName = m_satelliteName, groundStation = m_groundStation;
+            if (satelliteName == null || groundStation == null)
+                return;
+            uint freq = m_settings.m_tuningFreq;
+            Observation observation = m_satellites[satelliteName].Observe(m_groundStations[groundStation], DateTime.UtcNow);
+            double shift = observation.DopplerShift(freq);
+            if (m_settings.m_enableDopplerCorrection)
+                Globals.SDRMasterDevice_setTuningFrequency(Globals.g_sdr, (uint)Math.Round(freq + shift));
+            else
+                Globals.SDRMasterDevice_setTuningFrequency(Globals.g_sdr, freq);
+            SetControlText(this.labelObjectInfo, String.Format(CultureInfo.InvariantCulture,
+                "Azimuth {0:0.0}\u00B0, elevation {1:0.0}\u00B0\r\nRange {2:0} km, range rate {3:0.000} km/s\r\nDoppler shift {4:+0;-0;0} Hz",
+                observation.Azimuth, observation.Elevation, observation.Range, observation.RangeRate, shift));
         }
 
         #endregion

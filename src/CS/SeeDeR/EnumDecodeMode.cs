@@ -1,0 +1,11 @@
+namespace SeeDeR
+{
+    public enum EnumDecodeMode
+    {
+        NONE,
+        WFM,
+        NFM,
+        AX25,
+        PAGING
+    }
+}
