@@ -60,6 +60,8 @@ public static unsafe class Globals
         SDRMasterDevice* sdr = (SDRMasterDevice*)Marshal.AllocHGlobal(sizeof(SDRMasterDevice));
         *sdr = new SDRMasterDevice();
         s_iqFilename = iqFilename;
+        s_history = new byte[0];
+        s_historyCount = 0;
         return sdr;
     }
 

@@ -43,7 +43,7 @@ namespace SeeDeR.Tests
             Ui.Get<TrackBar>(form, "trackBarAX25TrainingBits").Value = 128;
             form.Close();
 
-            form = Ui.Start(null);
+            form = Ui.Start(Ui.IQFile(2000000));
             Assert.Equal(145000000, Globals.g_sdr->m_centerFrequency);
             Assert.Equal(145000000u, Dongle->m_centerFrequency);
             Assert.Equal(145800000u, Globals.g_sdr->m_tuningFrequency);
@@ -58,6 +58,15 @@ namespace SeeDeR.Tests
             Assert.Equal("250 kS/s", Ui.Get<ComboBox>(form, "comboBoxSampleRate").Text);
             Assert.True(Ui.Get<RadioButton>(form, "radioButtonAX25").Checked);
             form.Close();
+
+            // the engine has stopped reading the IQ file (8 s long at 250 kS/s)
+            string history = Path.Combine(Ui.Folder, "closed.iq");
+            Globals.SDRMasterDevice_saveHistory(Globals.g_sdr, history);
+            long length = new FileInfo(history).Length;
+            Ui.Pump(300);
+            Globals.SDRMasterDevice_saveHistory(Globals.g_sdr, history);
+            Assert.Equal(length, new FileInfo(history).Length);
+            Assert.InRange(length, 1, 1000000);
         }
 
         [Fact]
