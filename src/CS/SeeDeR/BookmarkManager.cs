@@ -60,6 +60,7 @@ namespace SeeDeR
                 return;
             m_tuningInterface.setCenterFrequency(this, bookmark.centerFrequency);
             m_tuningInterface.setTuningFrequency(this, bookmark.tuningFrequency);
+            m_tuningInterface.setDecodeMode(this, bookmark.decodeMode);
             m_tuningInterface.setAX25BitRate(this, bookmark.ax25BitRate);
             m_tuningInterface.setAX25Modulation(this, bookmark.ax25Modulation);
         }

@@ -9,6 +9,7 @@ namespace SeeDeR
         void setCenterFrequency(object source, UInt32 freq);
         void setTuningFrequency(object source, UInt32 freq);
         EnumDecodeMode getDecodeMode();
+        void setDecodeMode(object source, EnumDecodeMode decodeMode);
         void setAX25BitRate(object source, uint ax25BitRate);
         void setAX25Modulation(object source, string ax25Modulation);
     }

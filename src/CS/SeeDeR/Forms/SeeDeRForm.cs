@@ -1248,6 +1248,12 @@ namespace SeeDeR
             else return EnumDecodeMode.NONE;
         }
 
+        public virtual void setDecodeMode(object source, EnumDecodeMode decodeMode)
+        {
+            RadioButton[] modeButtons = { radioButtonNone, radioButtonWFM, radioButtonNFM, radioButtonAX25, radioButtonPaging };
+            modeButtons[(int)decodeMode].Checked = true;
+        }
+
         public virtual void setAX25BitRate(object source, uint ax25BitRate)
         {
             this.comboBoxAX25BaudRate.SelectedItem = ax25BitRate.ToString();
