@@ -30,7 +30,7 @@ namespace SeeDeR.Tests
             string saved = Path.Combine(Ui.Folder, "history.iq");
             File.Delete(saved);
             Ui.AnswerFileDialog(saved);
-            Ui.Get<Button>(form, "button1").PerformClick();
+            Ui.Get<Button>(form, "buttonSaveHistory").PerformClick();
             Assert.Equal(File.ReadAllBytes(input), File.ReadAllBytes(saved));
             form.Close();
         }

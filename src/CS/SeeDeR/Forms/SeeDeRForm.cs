@@ -47,7 +47,7 @@ namespace SeeDeR
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.RadioButton radioButtonPaging;
         private SeeDeRControls.DropDownPanel dropDownPanelDebug;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonSaveHistory;
         private System.Windows.Forms.TrackBar trackBarHistoryBufferSize;
         private System.Windows.Forms.Label labelHistoryBufferSize;
         private System.Windows.Forms.CheckBox checkBoxUseAGC;
@@ -244,7 +244,7 @@ namespace SeeDeR
         	this.label5 = new System.Windows.Forms.Label();
         	this.dropDownPanelDebug = new SeeDeRControls.DropDownPanel();
         	this.checkBoxStreamToDisk = new System.Windows.Forms.CheckBox();
-        	this.button1 = new System.Windows.Forms.Button();
+        	this.buttonSaveHistory = new System.Windows.Forms.Button();
         	this.trackBarHistoryBufferSize = new System.Windows.Forms.TrackBar();
         	this.labelHistoryBufferSize = new System.Windows.Forms.Label();
         	this.dropDownPanelAX25 = new SeeDeRControls.DropDownPanel();
@@ -591,7 +591,7 @@ namespace SeeDeR
         	this.checkBoxUseAGC.TabIndex = 4;
         	this.checkBoxUseAGC.Text = "AGC";
         	this.checkBoxUseAGC.UseVisualStyleBackColor = true;
-        	this.checkBoxUseAGC.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+        	this.checkBoxUseAGC.CheckedChanged += new System.EventHandler(this.checkBoxUseAGC_CheckedChanged);
         	// 
         	// label3
         	// 
@@ -794,7 +794,7 @@ namespace SeeDeR
         	// 
         	this.dropDownPanelDebug.AutoCollapseDelay = -1;
         	this.dropDownPanelDebug.Controls.Add(this.checkBoxStreamToDisk);
-        	this.dropDownPanelDebug.Controls.Add(this.button1);
+        	this.dropDownPanelDebug.Controls.Add(this.buttonSaveHistory);
         	this.dropDownPanelDebug.Controls.Add(this.trackBarHistoryBufferSize);
         	this.dropDownPanelDebug.Controls.Add(this.labelHistoryBufferSize);
         	this.dropDownPanelDebug.EnableHeaderMenu = true;
@@ -826,15 +826,15 @@ namespace SeeDeR
         	this.checkBoxStreamToDisk.UseVisualStyleBackColor = true;
         	this.checkBoxStreamToDisk.CheckedChanged += new System.EventHandler(this.checkBoxStreamToDisk_CheckedChanged);
         	// 
-        	// button1
+        	// buttonSaveHistory
         	// 
-        	this.button1.Location = new System.Drawing.Point(3, 24);
-        	this.button1.Name = "button1";
-        	this.button1.Size = new System.Drawing.Size(98, 23);
-        	this.button1.TabIndex = 1;
-        	this.button1.Text = "Save History...";
-        	this.button1.UseVisualStyleBackColor = true;
-        	this.button1.Click += new System.EventHandler(this.button1_Click);
+        	this.buttonSaveHistory.Location = new System.Drawing.Point(3, 24);
+        	this.buttonSaveHistory.Name = "buttonSaveHistory";
+        	this.buttonSaveHistory.Size = new System.Drawing.Size(98, 23);
+        	this.buttonSaveHistory.TabIndex = 1;
+        	this.buttonSaveHistory.Text = "Save History...";
+        	this.buttonSaveHistory.UseVisualStyleBackColor = true;
+        	this.buttonSaveHistory.Click += new System.EventHandler(this.buttonSaveHistory_Click);
         	// 
         	// trackBarHistoryBufferSize
         	// 
@@ -1414,7 +1414,7 @@ namespace SeeDeR
             ax25Decoder->m_bitRateChanged = 1;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxUseAGC_CheckedChanged(object sender, EventArgs e)
         {
             setUseAGC(this, this.checkBoxUseAGC.Checked);
         }
@@ -1503,8 +1503,7 @@ namespace SeeDeR
             labelHistoryBufferSize.Text = this.trackBarHistoryBufferSize.Value.ToString() + " MB";
         }
 
-        // Save History...
-        private unsafe void button1_Click(object sender, EventArgs e)
+        private unsafe void buttonSaveHistory_Click(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog();
             dialog.Filter = "IQ data (*.iq)|*.iq|All files (*.*)|*.*";
