@@ -18,19 +18,19 @@ namespace SeeDeR
         private System.Windows.Forms.SplitContainer splitContainerUpper;
         private System.Windows.Forms.SplitContainer splitContainerVisualizers;
         private SeeDeRControls.WaterfallDisplay waterfallDisplay;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelDropDowns;
         private SeeDeRControls.DropDownPanel dropDownPanelFrequency;
         private SeeDeRControls.DropDownPanel dropDownPanelAudioOut;
         private SeeDeRControls.DropDownPanel dropDownPanelDevice;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelCenterFreq;
         private System.Windows.Forms.NumericUpDown numericUpDownCenterFreq;
         private System.Windows.Forms.NumericUpDown numericUpDownFreq;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelFreq;
         private System.Windows.Forms.TrackBar trackBarVolume;
         private System.Windows.Forms.Label labelVolumeText;
         private SeeDeRSettings m_settings;
         private System.Windows.Forms.ComboBox comboBoxSampleRate;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelSampleRate;
         private SeeDeRControls.DropDownPanel dropDownPanelDemodulation;
         private System.Windows.Forms.RadioButton radioButtonWFM;
         private System.Windows.Forms.RadioButton radioButtonNFM;
@@ -44,7 +44,7 @@ namespace SeeDeR
         private string m_iqFilename;
         private SeeDeRControls.DropDownPanel dropDownPanelAX25;
         private System.Windows.Forms.ComboBox comboBoxAX25BaudRate;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label labelAX25BaudRate;
         private System.Windows.Forms.RadioButton radioButtonPaging;
         private SeeDeRControls.DropDownPanel dropDownPanelDebug;
         private System.Windows.Forms.Button buttonSaveHistory;
@@ -54,9 +54,9 @@ namespace SeeDeR
         private System.Windows.Forms.TrackBar trackBarGain;
         private SeeDeRControls.DropDownPanel dropDownPanelVisualization;
         private System.Windows.Forms.ComboBox comboBoxVisualizationQuality;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label labelVisualizationQuality;
         private System.Windows.Forms.ComboBox comboBoxAX25Modulation;
-        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label labelAX25Modulation;
         private System.Windows.Forms.Label labelAX25TrainingBits;
         private System.Windows.Forms.TrackBar trackBarAX25TrainingBits;
         private SeeDeRControls.DropDownPanel dropDownPanelDoppler;
@@ -212,12 +212,12 @@ namespace SeeDeR
         	System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SeeDeRForm));
         	this.splitContainerMain = new System.Windows.Forms.SplitContainer();
         	this.splitContainerUpper = new System.Windows.Forms.SplitContainer();
-        	this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+        	this.flowLayoutPanelDropDowns = new System.Windows.Forms.FlowLayoutPanel();
         	this.dropDownPanelFrequency = new SeeDeRControls.DropDownPanel();
-        	this.label2 = new System.Windows.Forms.Label();
+        	this.labelCenterFreq = new System.Windows.Forms.Label();
         	this.numericUpDownCenterFreq = new System.Windows.Forms.NumericUpDown();
         	this.numericUpDownFreq = new System.Windows.Forms.NumericUpDown();
-        	this.label1 = new System.Windows.Forms.Label();
+        	this.labelFreq = new System.Windows.Forms.Label();
         	this.dropDownPanelAudioOut = new SeeDeRControls.DropDownPanel();
         	this.trackBarVolume = new System.Windows.Forms.TrackBar();
         	this.labelVolumeText = new System.Windows.Forms.Label();
@@ -228,7 +228,7 @@ namespace SeeDeR
         	this.comboBoxSampleRate = new System.Windows.Forms.ComboBox();
         	this.trackBarGain = new System.Windows.Forms.TrackBar();
         	this.checkBoxUseAGC = new System.Windows.Forms.CheckBox();
-        	this.label3 = new System.Windows.Forms.Label();
+        	this.labelSampleRate = new System.Windows.Forms.Label();
         	this.dropDownPanelDemodulation = new SeeDeRControls.DropDownPanel();
         	this.radioButtonPaging = new System.Windows.Forms.RadioButton();
         	this.radioButtonAX25 = new System.Windows.Forms.RadioButton();
@@ -241,7 +241,7 @@ namespace SeeDeR
         	this.buttonAddBookmark = new System.Windows.Forms.Button();
         	this.dropDownPanelVisualization = new SeeDeRControls.DropDownPanel();
         	this.comboBoxVisualizationQuality = new System.Windows.Forms.ComboBox();
-        	this.label5 = new System.Windows.Forms.Label();
+        	this.labelVisualizationQuality = new System.Windows.Forms.Label();
         	this.dropDownPanelDebug = new SeeDeRControls.DropDownPanel();
         	this.checkBoxStreamToDisk = new System.Windows.Forms.CheckBox();
         	this.buttonSaveHistory = new System.Windows.Forms.Button();
@@ -250,10 +250,10 @@ namespace SeeDeR
         	this.dropDownPanelAX25 = new SeeDeRControls.DropDownPanel();
         	this.labelAX25TrainingBits = new System.Windows.Forms.Label();
         	this.trackBarAX25TrainingBits = new System.Windows.Forms.TrackBar();
-        	this.label6 = new System.Windows.Forms.Label();
+        	this.labelAX25Modulation = new System.Windows.Forms.Label();
         	this.comboBoxAX25Modulation = new System.Windows.Forms.ComboBox();
         	this.comboBoxAX25BaudRate = new System.Windows.Forms.ComboBox();
-        	this.label4 = new System.Windows.Forms.Label();
+        	this.labelAX25BaudRate = new System.Windows.Forms.Label();
         	this.dropDownPanelDoppler = new SeeDeRControls.DropDownPanel();
         	this.checkBoxDopplerCorrection = new System.Windows.Forms.CheckBox();
         	this.labelObjectInfo = new System.Windows.Forms.Label();
@@ -277,7 +277,7 @@ namespace SeeDeR
         	this.splitContainerUpper.Panel1.SuspendLayout();
         	this.splitContainerUpper.Panel2.SuspendLayout();
         	this.splitContainerUpper.SuspendLayout();
-        	this.flowLayoutPanel1.SuspendLayout();
+        	this.flowLayoutPanelDropDowns.SuspendLayout();
         	this.dropDownPanelFrequency.SuspendLayout();
         	((System.ComponentModel.ISupportInitialize)(this.numericUpDownCenterFreq)).BeginInit();
         	((System.ComponentModel.ISupportInitialize)(this.numericUpDownFreq)).BeginInit();
@@ -329,7 +329,7 @@ namespace SeeDeR
         	// 
         	// splitContainerUpper.Panel1
         	// 
-        	this.splitContainerUpper.Panel1.Controls.Add(this.flowLayoutPanel1);
+        	this.splitContainerUpper.Panel1.Controls.Add(this.flowLayoutPanelDropDowns);
         	// 
         	// splitContainerUpper.Panel2
         	// 
@@ -338,31 +338,31 @@ namespace SeeDeR
         	this.splitContainerUpper.SplitterDistance = 301;
         	this.splitContainerUpper.TabIndex = 1;
         	// 
-        	// flowLayoutPanel1
+        	// flowLayoutPanelDropDowns
         	// 
-        	this.flowLayoutPanel1.AutoScroll = true;
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelFrequency);
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelAudioOut);
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelDevice);
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelDemodulation);
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelBookmarks);
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelVisualization);
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelDebug);
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelAX25);
-        	this.flowLayoutPanel1.Controls.Add(this.dropDownPanelDoppler);
-        	this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
-        	this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-        	this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-        	this.flowLayoutPanel1.Size = new System.Drawing.Size(301, 687);
-        	this.flowLayoutPanel1.TabIndex = 0;
+        	this.flowLayoutPanelDropDowns.AutoScroll = true;
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelFrequency);
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelAudioOut);
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelDevice);
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelDemodulation);
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelBookmarks);
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelVisualization);
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelDebug);
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelAX25);
+        	this.flowLayoutPanelDropDowns.Controls.Add(this.dropDownPanelDoppler);
+        	this.flowLayoutPanelDropDowns.Dock = System.Windows.Forms.DockStyle.Fill;
+        	this.flowLayoutPanelDropDowns.Location = new System.Drawing.Point(0, 0);
+        	this.flowLayoutPanelDropDowns.Name = "flowLayoutPanelDropDowns";
+        	this.flowLayoutPanelDropDowns.Size = new System.Drawing.Size(301, 687);
+        	this.flowLayoutPanelDropDowns.TabIndex = 0;
         	// 
         	// dropDownPanelFrequency
         	// 
         	this.dropDownPanelFrequency.AutoCollapseDelay = -1;
-        	this.dropDownPanelFrequency.Controls.Add(this.label2);
+        	this.dropDownPanelFrequency.Controls.Add(this.labelCenterFreq);
         	this.dropDownPanelFrequency.Controls.Add(this.numericUpDownCenterFreq);
         	this.dropDownPanelFrequency.Controls.Add(this.numericUpDownFreq);
-        	this.dropDownPanelFrequency.Controls.Add(this.label1);
+        	this.dropDownPanelFrequency.Controls.Add(this.labelFreq);
         	this.dropDownPanelFrequency.EnableHeaderMenu = false;
         	this.dropDownPanelFrequency.ExpandAnimationSpeed = SeeDeRControls.AnimationSpeed.Fastest;
         	this.dropDownPanelFrequency.Expanded = true;
@@ -382,15 +382,15 @@ namespace SeeDeR
         	this.dropDownPanelFrequency.Size = new System.Drawing.Size(273, 106);
         	this.dropDownPanelFrequency.TabIndex = 0;
         	// 
-        	// label2
+        	// labelCenterFreq
         	// 
-        	this.label2.AutoSize = true;
-        	this.label2.Location = new System.Drawing.Point(75, 73);
-        	this.label2.Name = "label2";
-        	this.label2.Size = new System.Drawing.Size(41, 13);
-        	this.label2.TabIndex = 4;
-        	this.label2.Text = "Center:";
-        	this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+        	this.labelCenterFreq.AutoSize = true;
+        	this.labelCenterFreq.Location = new System.Drawing.Point(75, 73);
+        	this.labelCenterFreq.Name = "labelCenterFreq";
+        	this.labelCenterFreq.Size = new System.Drawing.Size(41, 13);
+        	this.labelCenterFreq.TabIndex = 4;
+        	this.labelCenterFreq.Text = "Center:";
+        	this.labelCenterFreq.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         	// 
         	// numericUpDownCenterFreq
         	// 
@@ -434,15 +434,15 @@ namespace SeeDeR
         	this.numericUpDownFreq.ThousandsSeparator = true;
         	this.numericUpDownFreq.ValueChanged += new System.EventHandler(this.numericUpDownFreq_ValueChanged);
         	// 
-        	// label1
+        	// labelFreq
         	// 
-        	this.label1.AutoSize = true;
-        	this.label1.Location = new System.Drawing.Point(56, 34);
-        	this.label1.Name = "label1";
-        	this.label1.Size = new System.Drawing.Size(60, 13);
-        	this.label1.TabIndex = 1;
-        	this.label1.Text = "Frequency:";
-        	this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+        	this.labelFreq.AutoSize = true;
+        	this.labelFreq.Location = new System.Drawing.Point(56, 34);
+        	this.labelFreq.Name = "labelFreq";
+        	this.labelFreq.Size = new System.Drawing.Size(60, 13);
+        	this.labelFreq.TabIndex = 1;
+        	this.labelFreq.Text = "Frequency:";
+        	this.labelFreq.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         	// 
         	// dropDownPanelAudioOut
         	// 
@@ -497,7 +497,7 @@ namespace SeeDeR
         	this.dropDownPanelDevice.Controls.Add(this.comboBoxSampleRate);
         	this.dropDownPanelDevice.Controls.Add(this.trackBarGain);
         	this.dropDownPanelDevice.Controls.Add(this.checkBoxUseAGC);
-        	this.dropDownPanelDevice.Controls.Add(this.label3);
+        	this.dropDownPanelDevice.Controls.Add(this.labelSampleRate);
         	this.dropDownPanelDevice.EnableHeaderMenu = false;
         	this.dropDownPanelDevice.ExpandAnimationSpeed = SeeDeRControls.AnimationSpeed.Fastest;
         	this.dropDownPanelDevice.Expanded = true;
@@ -593,15 +593,15 @@ namespace SeeDeR
         	this.checkBoxUseAGC.UseVisualStyleBackColor = true;
         	this.checkBoxUseAGC.CheckedChanged += new System.EventHandler(this.checkBoxUseAGC_CheckedChanged);
         	// 
-        	// label3
+        	// labelSampleRate
         	// 
-        	this.label3.AutoSize = true;
-        	this.label3.Location = new System.Drawing.Point(9, 27);
-        	this.label3.Name = "label3";
-        	this.label3.Size = new System.Drawing.Size(71, 13);
-        	this.label3.TabIndex = 3;
-        	this.label3.Text = "Sample Rate:";
-        	this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+        	this.labelSampleRate.AutoSize = true;
+        	this.labelSampleRate.Location = new System.Drawing.Point(9, 27);
+        	this.labelSampleRate.Name = "labelSampleRate";
+        	this.labelSampleRate.Size = new System.Drawing.Size(71, 13);
+        	this.labelSampleRate.TabIndex = 3;
+        	this.labelSampleRate.Text = "Sample Rate:";
+        	this.labelSampleRate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         	// 
         	// dropDownPanelDemodulation
         	// 
@@ -747,7 +747,7 @@ namespace SeeDeR
         	// 
         	this.dropDownPanelVisualization.AutoCollapseDelay = -1;
         	this.dropDownPanelVisualization.Controls.Add(this.comboBoxVisualizationQuality);
-        	this.dropDownPanelVisualization.Controls.Add(this.label5);
+        	this.dropDownPanelVisualization.Controls.Add(this.labelVisualizationQuality);
         	this.dropDownPanelVisualization.EnableHeaderMenu = true;
         	this.dropDownPanelVisualization.ExpandAnimationSpeed = SeeDeRControls.AnimationSpeed.Fastest;
         	this.dropDownPanelVisualization.Expanded = true;
@@ -781,14 +781,14 @@ namespace SeeDeR
         	this.comboBoxVisualizationQuality.TabIndex = 1;
         	this.comboBoxVisualizationQuality.SelectedIndexChanged += new System.EventHandler(this.comboBoxVisualizationQuality_SelectedIndexChanged);
         	// 
-        	// label5
+        	// labelVisualizationQuality
         	// 
-        	this.label5.AutoSize = true;
-        	this.label5.Location = new System.Drawing.Point(27, 29);
-        	this.label5.Name = "label5";
-        	this.label5.Size = new System.Drawing.Size(103, 13);
-        	this.label5.TabIndex = 2;
-        	this.label5.Text = "Visualization Quality:";
+        	this.labelVisualizationQuality.AutoSize = true;
+        	this.labelVisualizationQuality.Location = new System.Drawing.Point(27, 29);
+        	this.labelVisualizationQuality.Name = "labelVisualizationQuality";
+        	this.labelVisualizationQuality.Size = new System.Drawing.Size(103, 13);
+        	this.labelVisualizationQuality.TabIndex = 2;
+        	this.labelVisualizationQuality.Text = "Visualization Quality:";
         	// 
         	// dropDownPanelDebug
         	// 
@@ -864,10 +864,10 @@ namespace SeeDeR
         	this.dropDownPanelAX25.AutoCollapseDelay = -1;
         	this.dropDownPanelAX25.Controls.Add(this.labelAX25TrainingBits);
         	this.dropDownPanelAX25.Controls.Add(this.trackBarAX25TrainingBits);
-        	this.dropDownPanelAX25.Controls.Add(this.label6);
+        	this.dropDownPanelAX25.Controls.Add(this.labelAX25Modulation);
         	this.dropDownPanelAX25.Controls.Add(this.comboBoxAX25Modulation);
         	this.dropDownPanelAX25.Controls.Add(this.comboBoxAX25BaudRate);
-        	this.dropDownPanelAX25.Controls.Add(this.label4);
+        	this.dropDownPanelAX25.Controls.Add(this.labelAX25BaudRate);
         	this.dropDownPanelAX25.EnableHeaderMenu = true;
         	this.dropDownPanelAX25.ExpandAnimationSpeed = SeeDeRControls.AnimationSpeed.Fastest;
         	this.dropDownPanelAX25.Expanded = true;
@@ -910,15 +910,15 @@ namespace SeeDeR
         	this.trackBarAX25TrainingBits.Value = 8;
         	this.trackBarAX25TrainingBits.ValueChanged += new System.EventHandler(this.trackBarAX25TrainingBits_ValueChanged);
         	// 
-        	// label6
+        	// labelAX25Modulation
         	// 
-        	this.label6.AutoSize = true;
-        	this.label6.Location = new System.Drawing.Point(27, 56);
-        	this.label6.Name = "label6";
-        	this.label6.Size = new System.Drawing.Size(62, 13);
-        	this.label6.TabIndex = 4;
-        	this.label6.Text = "Modulation:";
-        	this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+        	this.labelAX25Modulation.AutoSize = true;
+        	this.labelAX25Modulation.Location = new System.Drawing.Point(27, 56);
+        	this.labelAX25Modulation.Name = "labelAX25Modulation";
+        	this.labelAX25Modulation.Size = new System.Drawing.Size(62, 13);
+        	this.labelAX25Modulation.TabIndex = 4;
+        	this.labelAX25Modulation.Text = "Modulation:";
+        	this.labelAX25Modulation.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         	// 
         	// comboBoxAX25Modulation
         	// 
@@ -954,15 +954,15 @@ namespace SeeDeR
         	this.comboBoxAX25BaudRate.TabIndex = 1;
         	this.comboBoxAX25BaudRate.SelectedIndexChanged += new System.EventHandler(this.comboBoxAX25BaudRate_SelectedIndexChanged);
         	// 
-        	// label4
+        	// labelAX25BaudRate
         	// 
-        	this.label4.AutoSize = true;
-        	this.label4.Location = new System.Drawing.Point(28, 29);
-        	this.label4.Name = "label4";
-        	this.label4.Size = new System.Drawing.Size(61, 13);
-        	this.label4.TabIndex = 2;
-        	this.label4.Text = "Baud Rate:";
-        	this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+        	this.labelAX25BaudRate.AutoSize = true;
+        	this.labelAX25BaudRate.Location = new System.Drawing.Point(28, 29);
+        	this.labelAX25BaudRate.Name = "labelAX25BaudRate";
+        	this.labelAX25BaudRate.Size = new System.Drawing.Size(61, 13);
+        	this.labelAX25BaudRate.TabIndex = 2;
+        	this.labelAX25BaudRate.Text = "Baud Rate:";
+        	this.labelAX25BaudRate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         	// 
         	// dropDownPanelDoppler
         	// 
@@ -1174,7 +1174,7 @@ namespace SeeDeR
         	this.splitContainerUpper.Panel2.ResumeLayout(false);
         	((System.ComponentModel.ISupportInitialize)(this.splitContainerUpper)).EndInit();
         	this.splitContainerUpper.ResumeLayout(false);
-        	this.flowLayoutPanel1.ResumeLayout(false);
+        	this.flowLayoutPanelDropDowns.ResumeLayout(false);
         	this.dropDownPanelFrequency.ResumeLayout(false);
         	this.dropDownPanelFrequency.PerformLayout();
         	((System.ComponentModel.ISupportInitialize)(this.numericUpDownCenterFreq)).EndInit();
