@@ -142,9 +142,8 @@ namespace SeeDeR
             if (components != null)
                 components.Dispose();
             m_settings.m_bookmarks = m_bookmarkManager.getBookmarkString();
-            IDisposable settings = m_settings;
-            if (settings != null)
-                settings.Dispose();
+            if (m_settings != null)
+                m_settings.Dispose();
         }
 
         #region Client-accessible UI Helper Functions
@@ -1407,9 +1406,8 @@ namespace SeeDeR
 
         private unsafe void comboBoxAX25BaudRate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            AX25Decoder* ax25Decoder;
             m_settings.m_ax25BaudRate = Convert.ToUInt32(this.comboBoxAX25BaudRate.SelectedItem);
-            ax25Decoder = (AX25Decoder*)((IntPtr)Globals.g_sdr + 8304);
+            AX25Decoder* ax25Decoder = (AX25Decoder*)((IntPtr)Globals.g_sdr + 8304);
             ax25Decoder->m_bitRate = (int)m_settings.m_ax25BaudRate;
             ax25Decoder->m_bitRateChanged = 1;
         }
@@ -1422,23 +1420,21 @@ namespace SeeDeR
         private unsafe void trackBarGain_Scroll(object sender, EventArgs e)
         {
             m_settings.m_gain = this.trackBarGain.Value;
-            Globals.SDRIOSource_setGain((SDRIOSource*)((System.IntPtr)Globals.g_sdr + 232), (float)this.trackBarGain.Value);
+            Globals.SDRIOSource_setGain((SDRIOSource*)((System.IntPtr)Globals.g_sdr + 232), this.trackBarGain.Value);
             labelCurrentGain.Text = this.trackBarGain.Value.ToString() + " dB";
         }
 
         private unsafe void comboBoxAX25Modulation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            AX25Decoder* ax25Decoder;
             m_settings.m_ax25Modulation = (string)this.comboBoxAX25Modulation.SelectedItem;
-            ax25Decoder = (AX25Decoder*)((IntPtr)Globals.g_sdr + 8304);
+            AX25Decoder* ax25Decoder = (AX25Decoder*)((IntPtr)Globals.g_sdr + 8304);
             ax25Decoder->m_modulation = this.comboBoxAX25Modulation.SelectedIndex;
         }
 
         private unsafe void trackBarAX25TrainingBits_ValueChanged(object sender, EventArgs e)
         {
-            AX25Decoder* ax25Decoder;
             m_settings.m_ax25TrainingBits = (uint)this.trackBarAX25TrainingBits.Value;
-            ax25Decoder = (AX25Decoder*)((IntPtr)Globals.g_sdr + 8304);
+            AX25Decoder* ax25Decoder = (AX25Decoder*)((IntPtr)Globals.g_sdr + 8304);
             ax25Decoder->m_trainingBits = this.trackBarAX25TrainingBits.Value;
             labelAX25TrainingBits.Text = "Training length:\r\n" + this.trackBarAX25TrainingBits.Value.ToString() + " bits";
         }
@@ -1488,12 +1484,12 @@ namespace SeeDeR
 
         private void checkBoxDopplerCorrection_CheckedChanged(object sender, EventArgs e)
         {
-            m_settings.m_enableDopplerCorrection = this.checkBoxDopplerCorrection.Checked ? true : false;
+            m_settings.m_enableDopplerCorrection = this.checkBoxDopplerCorrection.Checked;
         }
 
         private unsafe void checkBoxStreamToDisk_CheckedChanged(object sender, EventArgs e)
         {
-            Globals.g_sdr->m_streamToDisk = this.checkBoxStreamToDisk.Checked ? true : false;
+            Globals.g_sdr->m_streamToDisk = this.checkBoxStreamToDisk.Checked;
         }
 
         private unsafe void trackBarHistoryBufferSize_Scroll(object sender, EventArgs e)
@@ -1552,8 +1548,7 @@ namespace SeeDeR
                 Globals.SDRIOSource_setUseAGC((SDRIOSource*)((System.IntPtr)Globals.g_sdr + 232), m_settings.m_useAGC);
                 if (useAGC == false)
                 {
-                    float val = (float)trackBarGain.Value;
-                    Globals.SDRIOSource_setGain((SDRIOSource*)((System.IntPtr)Globals.g_sdr + 232), val);
+                    Globals.SDRIOSource_setGain((SDRIOSource*)((System.IntPtr)Globals.g_sdr + 232), trackBarGain.Value);
                 }
             }
             else
