@@ -40,7 +40,7 @@ namespace SeeDeR.Tests
         {
             string input = Ui.IQFile(2000000);
             SeeDeRForm form = Ui.StartNew(input);
-            Ui.Get<ComboBox>(form, "comboBoxSampleRate").SelectedItem = Ui.Get<ComboBox>(form, "comboBoxSampleRate").Items[10];
+            Ui.Get<ComboBox>(form, "comboBoxSampleRate").SelectedIndex = 10;     // 250 kS/s
             string stream = Path.Combine(Ui.Folder, "SeeDeR_stream.iq");
             CheckBox streamToDisk = Ui.Get<CheckBox>(form, "checkBoxStreamToDisk");
             streamToDisk.Checked = true;

@@ -17,7 +17,7 @@ namespace SeeDeR.Tests
     {
         public static readonly string Folder = Path.Combine(Path.GetTempPath(), "SeeDeR.Tests." + Process.GetCurrentProcess().Id);
         public static readonly string SettingsFile = Path.Combine(Folder, "SeeDeR", "settings.xml");
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        const BindingFlags InstanceMembers = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         static Ui()
         {
@@ -32,7 +32,7 @@ namespace SeeDeR.Tests
         public static SeeDeRForm Start(string iqFile)
         {
             SeeDeRForm form = new SeeDeRForm();
-            typeof(SeeDeRForm).GetField("m_iqFilename", Private).SetValue(form, iqFile);
+            typeof(SeeDeRForm).GetField("m_iqFilename", InstanceMembers).SetValue(form, iqFile);
             form.Show();
             Pump(200);
             return form;
@@ -47,7 +47,7 @@ namespace SeeDeR.Tests
 
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, Private).GetValue(owner);
+            return (T)owner.GetType().GetField(field, InstanceMembers).GetValue(owner);
         }
 
         // raises a control's event as a user's action does, e.g. Raise(trackBar, "OnScroll")
@@ -55,7 +55,7 @@ namespace SeeDeR.Tests
         {
             MethodInfo raise = null;
             for (Type type = control.GetType(); raise == null; type = type.BaseType)
-                raise = type.GetMethod(method, Private | BindingFlags.DeclaredOnly);
+                raise = type.GetMethod(method, InstanceMembers | BindingFlags.DeclaredOnly);
             raise.Invoke(control, new object[] { e ?? EventArgs.Empty });
             Application.DoEvents();
         }
