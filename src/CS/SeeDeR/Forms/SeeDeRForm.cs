@@ -1304,9 +1304,7 @@ namespace SeeDeR
             trackBarGain_Scroll(this, EventArgs.Empty);
             setUseAGC(m_settings, m_settings.m_useAGC);
             setUseAGC(this, m_settings.m_useAGC);
-            RadioButton[] modeButtons = { radioButtonNone, radioButtonWFM, radioButtonNFM, radioButtonAX25, radioButtonPaging };
-            modeButtons[(int)m_settings.m_decodeMode].Checked = true;
-            radioButtonDemodulation_CheckedChanged(modeButtons[(int)m_settings.m_decodeMode], EventArgs.Empty);
+            setDecodeMode(m_settings, m_settings.m_decodeMode);         // no button starts checked: checking one raises CheckedChanged
             this.comboBoxVisualizationQuality.SelectedItem = m_settings.m_visualizationQuality;
             comboBoxVisualizationQuality_SelectedIndexChanged(this, EventArgs.Empty);
             this.trackBarHistoryBufferSize.Value = (int)m_settings.m_historyBufferSize;
