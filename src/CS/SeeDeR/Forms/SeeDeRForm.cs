@@ -1520,7 +1520,8 @@ namespace SeeDeR
 
         private void toolStripMenuItemCopyLog_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(messageBox.Text, TextDataFormat.UnicodeText);
+            if (messageBox.TextLength > 0)
+                Clipboard.SetText(messageBox.Text, TextDataFormat.UnicodeText);
         }
 
         private class SampleRatePair
